@@ -1,0 +1,49 @@
+using System;
+using System.Text;
+using System.IO;
+
+namespace TED_ECF.Negocio
+{
+    public class ComprovanteTedBo
+    {
+        public string Comprovante { get; set; }
+
+        public void CriarReciboTED(string pNomeArquivo, string pNumFabricacao, string pModelo, string pTipoECF, string pMarca, string pCnpj)
+        {
+            // The receipt folder is relative to the current working directory, not to the
+            // executable's folder.
+            if (!(Directory.Exists(Environment.CurrentDirectory.ToString() + "\\RECIBO\\")))
+            {
+                Directory.CreateDirectory(Environment.CurrentDirectory.ToString() + "\\RECIBO\\");
+            }
+
+            string cm = Environment.CurrentDirectory.ToString() + "\\RECIBO\\RECIBO.TED";
+            // The old receipt is deleted first because the writer opens in append mode; otherwise
+            // the new text would be added after the previous receipt.
+            if ((File.Exists(cm)))
+            {
+                File.Delete(cm);
+            }
+
+            try
+            {
+                StreamWriter arquivo = new StreamWriter(cm, true, Encoding.ASCII);
+                string nomearqut = pNomeArquivo;
+                arquivo.WriteLine(("Nome do Arquivo: " + nomearqut));
+                arquivo.WriteLine(("Numero de fabricacao: " + pNumFabricacao));
+                arquivo.WriteLine(("Tipo do ECF: " + pTipoECF + "    CNPJ do usuario: " + pCnpj));
+                arquivo.WriteLine(("Marca: " + pMarca + "  Modelo: " + pModelo));
+                arquivo.WriteLine("");
+                arquivo.WriteLine("");
+                arquivo.WriteLine("");
+                arquivo.WriteLine("Confirmamos o recebimento do arquivo acima.");
+                arquivo.Close();
+                Comprovante = cm;
+            }
+            catch
+            {
+                throw new Exception("Não foi possível gerar o recibo.");
+            }
+        }
+    }
+}
