@@ -17,9 +17,7 @@ namespace TED_ECF.Negocio
             SaveFileDialog openFileDialog1 = new SaveFileDialog();
             openFileDialog1.DefaultExt = "Arquivo TED (ECF*.TED)|ECF*.TED";
             openFileDialog1.Filter = "Arquivo TED (ECF*.TED)|ECF*.TED";
-            // The "hh" format is a 12-hour clock, so morning and afternoon runs at the same clock
-            // time get the same name.
-            openFileDialog1.FileName = "ECF" + DateTime.Now.ToString("ddMMyyyyhhmmss") + ".TED";
+            openFileDialog1.FileName = "ECF" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".TED";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 GerarArquivoTED(openFileDialog1, pArqEcf);
