@@ -14,9 +14,9 @@ namespace TED_ECF.Tests
         // modelo 51-70 e CNPJ 98-111.
         public const string Cabecalho = "E01BE0512SC56011006843 XECF-IF BEMATECH            MP-4000 TH FI       000000000000000000000000000123456780001909";
 
-        public static ArquivoEcf Carregar(string conteudo)
+        public static ArquivoEcf Carregar(string conteudo, string caminho = null)
         {
-            string caminho = Path.Combine(Path.GetTempPath(), "MF" + Guid.NewGuid().ToString("N") + ".txt");
+            caminho = caminho ?? Path.Combine(Path.GetTempPath(), "MF" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(caminho, conteudo);
             OpenFileDialog dialogo = new OpenFileDialog();
             dialogo.FileName = caminho;
@@ -48,8 +48,11 @@ namespace TED_ECF.Tests
         [InlineData("E99 cabecalho\nEAD assinatura\n")]
         public void RecusaArquivoInvalido(string conteudo)
         {
-            Exception ex = Assert.ThrowsAny<Exception>(() => Carregar(conteudo));
+            string caminho = Path.Combine(Path.GetTempPath(), "MF" + Guid.NewGuid().ToString("N") + ".txt");
+            Exception ex = Assert.ThrowsAny<Exception>(() => Carregar(conteudo, caminho));
             Assert.Equal("Arquivo Invalido.", ex.Message);
+            // O arquivo recusado fica livre: corrigido, ele carrega de novo.
+            Assert.NotNull(Carregar(Cabecalho + "\nEAD assinatura\n", caminho));
         }
     }
 }

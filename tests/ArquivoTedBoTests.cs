@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TED_ECF.Modelo;
@@ -43,6 +44,30 @@ namespace TED_ECF.Tests
             string recibo = File.ReadAllText(Path.Combine(Environment.CurrentDirectory, "RECIBO", "RECIBO.TED"));
             Assert.Contains("Nome do Arquivo: " + arquivo.NomeArquivoECF, recibo);
             Assert.Contains("Tipo do ECF: ECF-IF     CNPJ do usuario: 12345678000190", recibo);
+        }
+
+        [Fact]
+        public void NomeSemExtensaoRecebeExtensaoTed()
+        {
+            ArquivoEcf arquivo = ArquivoEcfBoTests.Carregar(ArquivoEcfBoTests.Cabecalho + "\nEAD assinatura\n");
+            string nome = "ECF" + Guid.NewGuid().ToString("N");
+            // Digita o nome sem extensao no dialogo de salvar e responde "No" a transmissao.
+            Timer timer = new Timer();
+            timer.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.Count == 0) return;
+                Form form = Application.OpenForms[Application.OpenForms.Count - 1];
+                ComboBox campo = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.StartsWith("ECF"));
+                if (campo == null) { form.DialogResult = DialogResult.No; return; }
+                campo.Text = nome;
+                form.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            string destino = ArquivoTedBo.CriarArquivoTedDestino(arquivo);
+            timer.Stop();
+
+            Assert.Equal(nome + ".TED", Path.GetFileName(destino));
+            Assert.True(File.Exists(destino));
         }
 
         [Fact]

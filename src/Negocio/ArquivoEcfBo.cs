@@ -15,7 +15,7 @@ namespace TED_ECF.Negocio
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             ArquivoEcf arqEndidade = null;
-            openFileDialog1.DefaultExt = "Arquivo Texto ECF (MF*.txt)|MF*.txt";
+            openFileDialog1.DefaultExt = "txt";
             openFileDialog1.Filter = "Arquivo Texto ECF (MF*.txt)|MF*.txt";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
@@ -28,45 +28,50 @@ namespace TED_ECF.Negocio
         {
             StreamReader ArqLeitura = new StreamReader(pOpen.FileName, Encoding.Default);
             ArquivoEcf arqEndidade = null;
-            string linha = ArqLeitura.ReadLine();
-            // The first line must be an E01 header. The fields are read from fixed columns: 3-22,
-            // 24-30, 31-50, 51-70 and 98-111. The header must be at least 112 characters long, or
-            // Substring throws.
-            if ((linha.Substring(0, 3) == "E01"))
+            try
             {
-                System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("pt-BR", true);
-                arqEndidade = new ArquivoEcf();
-                arqEndidade.FileOrigemECF = pOpen.FileName;
-                arqEndidade.NomeArquivoECF = pOpen.SafeFileName;
-                arqEndidade.NumFabricacao = linha.Substring(3, 20);
-                arqEndidade.TipoECF = linha.Substring(24, 7);
-                arqEndidade.MarcaMaquina = linha.Substring(31, 20);
-                arqEndidade.ModeloMaquina = linha.Substring(51, 20);
-                arqEndidade.CnpjUsuario = linha.Substring(98, 14);
-
-                // Every following line must start with "E". An empty line makes Substring throw
-                // instead of reporting an invalid file.
-                while (!ArqLeitura.EndOfStream)
+                string linha = ArqLeitura.ReadLine();
+                // The first line must be an E01 header. The fields are read from fixed columns: 3-22,
+                // 24-30, 31-50, 51-70 and 98-111. The header must be at least 112 characters long, or
+                // Substring throws.
+                if ((linha.Substring(0, 3) == "E01"))
                 {
-                    linha = ArqLeitura.ReadLine();
-					if((linha.Substring(0,1) != "E")){
+                    System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("pt-BR", true);
+                    arqEndidade = new ArquivoEcf();
+                    arqEndidade.FileOrigemECF = pOpen.FileName;
+                    arqEndidade.NomeArquivoECF = pOpen.SafeFileName;
+                    arqEndidade.NumFabricacao = linha.Substring(3, 20);
+                    arqEndidade.TipoECF = linha.Substring(24, 7);
+                    arqEndidade.MarcaMaquina = linha.Substring(31, 20);
+                    arqEndidade.ModeloMaquina = linha.Substring(51, 20);
+                    arqEndidade.CnpjUsuario = linha.Substring(98, 14);
+
+                    // Every following line must start with "E". An empty line makes Substring throw
+                    // instead of reporting an invalid file.
+                    while (!ArqLeitura.EndOfStream)
+                    {
+                        linha = ArqLeitura.ReadLine();
+						if((linha.Substring(0,1) != "E")){
+                            throw new Exception("Arquivo Invalido.");
+                        }
+                    }
+                    // After the loop, "linha" holds the last line, which must be an EAD record. A file
+                    // with only the header fails here, because its single line is E01.
+                    if ((linha.Substring(0, 3) != "EAD"))
+                    {
                         throw new Exception("Arquivo Invalido.");
                     }
                 }
-                // After the loop, "linha" holds the last line, which must be an EAD record. A file
-                // with only the header fails here, because its single line is E01.
-                if ((linha.Substring(0, 3) != "EAD"))
+                else
                 {
                     throw new Exception("Arquivo Invalido.");
                 }
             }
-            else
+            finally
             {
-                throw new Exception("Arquivo Invalido.");
+                // Also reached when the file is refused, so the reader never stays open.
+                ArqLeitura.Close();
             }
-            // Only reached on success. The exceptions above skip this call and leave the reader
-            // open.
-            ArqLeitura.Close();
             return arqEndidade;
         }
     }

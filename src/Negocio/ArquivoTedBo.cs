@@ -15,7 +15,7 @@ namespace TED_ECF.Negocio
         public static string CriarArquivoTedDestino(ArquivoEcf pArqEcf)
         {
             SaveFileDialog openFileDialog1 = new SaveFileDialog();
-            openFileDialog1.DefaultExt = "Arquivo TED (ECF*.TED)|ECF*.TED";
+            openFileDialog1.DefaultExt = "TED";
             openFileDialog1.Filter = "Arquivo TED (ECF*.TED)|ECF*.TED";
             openFileDialog1.FileName = "ECF" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".TED";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
