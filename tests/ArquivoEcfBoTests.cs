@@ -48,7 +48,7 @@ namespace TED_ECF.Tests
         [InlineData("E99 cabecalho\nEAD assinatura\n")]
         public void RecusaArquivoInvalido(string conteudo)
         {
-            string caminho = Path.Combine(Path.GetTempPath(), "MF" + Guid.NewGuid().ToString("N") + ".txt");
+            string caminho = Path.GetTempFileName();
             Exception ex = Assert.ThrowsAny<Exception>(() => Carregar(conteudo, caminho));
             Assert.Equal("Arquivo Invalido.", ex.Message);
             // O arquivo recusado fica livre: corrigido, ele carrega de novo.
