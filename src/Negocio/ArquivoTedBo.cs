@@ -14,15 +14,15 @@ namespace TED_ECF.Negocio
         /// </summary>
         public static string CriarArquivoTedDestino(ArquivoEcf pArqEcf)
         {
-            SaveFileDialog openFileDialog1 = new SaveFileDialog();
-            openFileDialog1.DefaultExt = "TED";
-            openFileDialog1.Filter = "Arquivo TED (ECF*.TED)|ECF*.TED";
-            openFileDialog1.FileName = "ECF" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".TED";
-            if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.DefaultExt = "TED";
+            saveFileDialog1.Filter = "Arquivo TED (ECF*.TED)|ECF*.TED";
+            saveFileDialog1.FileName = "ECF" + DateTime.Now.ToString("ddMMyyyyHHmmss") + ".TED";
+            if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                GerarArquivoTED(openFileDialog1, pArqEcf);
+                GerarArquivoTED(saveFileDialog1, pArqEcf);
             }
-            return openFileDialog1.FileName;
+            return saveFileDialog1.FileName;
         }
 
         private static void GerarArquivoTED(SaveFileDialog pFileDestino, ArquivoEcf pArqEcf)
