@@ -36,7 +36,6 @@ namespace TED_ECF.Negocio
                 // Substring throws.
                 if ((linha.Substring(0, 3) == "E01"))
                 {
-                    System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("pt-BR", true);
                     arqEntidade = new ArquivoEcf();
                     arqEntidade.FileOrigemECF = pOpen.FileName;
                     arqEntidade.NomeArquivoECF = pOpen.SafeFileName;
