@@ -12,12 +12,12 @@ namespace TED_ECF.Negocio
         {
             // The receipt folder is relative to the current working directory, not to the
             // executable's folder.
-            if (!(Directory.Exists(Environment.CurrentDirectory.ToString() + "\\RECIBO\\")))
+            if (!(Directory.Exists(Environment.CurrentDirectory + "\\RECIBO\\")))
             {
-                Directory.CreateDirectory(Environment.CurrentDirectory.ToString() + "\\RECIBO\\");
+                Directory.CreateDirectory(Environment.CurrentDirectory + "\\RECIBO\\");
             }
 
-            string cm = Environment.CurrentDirectory.ToString() + "\\RECIBO\\RECIBO.TED";
+            string cm = Environment.CurrentDirectory + "\\RECIBO\\RECIBO.TED";
             // The old receipt is deleted first because the writer opens in append mode; otherwise
             // the new text would be added after the previous receipt.
             if ((File.Exists(cm)))
@@ -28,8 +28,7 @@ namespace TED_ECF.Negocio
             try
             {
                 StreamWriter arquivo = new StreamWriter(cm, true, Encoding.ASCII);
-                string nomearqut = pNomeArquivo;
-                arquivo.WriteLine(("Nome do Arquivo: " + nomearqut));
+                arquivo.WriteLine(("Nome do Arquivo: " + pNomeArquivo));
                 arquivo.WriteLine(("Numero de fabricacao: " + pNumFabricacao));
                 arquivo.WriteLine(("Tipo do ECF: " + pTipoECF + "    CNPJ do usuario: " + pCnpj));
                 arquivo.WriteLine(("Marca: " + pMarca + "  Modelo: " + pModelo));
