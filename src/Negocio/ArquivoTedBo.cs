@@ -44,7 +44,7 @@ namespace TED_ECF.Negocio
             
             oComprv.CriarReciboTED(pArqEcf.NomeArquivoECF, pArqEcf.NumFabricacao, pArqEcf.ModeloMaquina, pArqEcf.TipoECF, pArqEcf.MarcaMaquina, pArqEcf.CnpjUsuario);
 
-            string errk = "";
+            string msgErro = "";
             // The ",txt,0" suffix is appended to the input path in the format the library expects
             // for its input list. Only a return of 1 counts as failure; any other value goes on to
             // the success prompt.
@@ -60,7 +60,7 @@ namespace TED_ECF.Negocio
                         , "ES"
                         , ""
                         , ""
-                        , errk))
+                        , msgErro))
             {
                 throw new Exception("Não foi possível gerar o arquivo TED ");
             }

@@ -17,17 +17,17 @@ namespace TED_ECF.Negocio
                 Directory.CreateDirectory(Environment.CurrentDirectory + "\\RECIBO\\");
             }
 
-            string cm = Environment.CurrentDirectory + "\\RECIBO\\RECIBO.TED";
+            string caminhoRecibo = Environment.CurrentDirectory + "\\RECIBO\\RECIBO.TED";
             // The old receipt is deleted first because the writer opens in append mode; otherwise
             // the new text would be added after the previous receipt.
-            if ((File.Exists(cm)))
+            if ((File.Exists(caminhoRecibo)))
             {
-                File.Delete(cm);
+                File.Delete(caminhoRecibo);
             }
 
             try
             {
-                StreamWriter arquivo = new StreamWriter(cm, true, Encoding.ASCII);
+                StreamWriter arquivo = new StreamWriter(caminhoRecibo, true, Encoding.ASCII);
                 arquivo.WriteLine(("Nome do Arquivo: " + pNomeArquivo));
                 arquivo.WriteLine(("Numero de fabricacao: " + pNumFabricacao));
                 arquivo.WriteLine(("Tipo do ECF: " + pTipoECF + "    CNPJ do usuario: " + pCnpj));
@@ -37,7 +37,7 @@ namespace TED_ECF.Negocio
                 arquivo.WriteLine("");
                 arquivo.WriteLine("Confirmamos o recebimento do arquivo acima.");
                 arquivo.Close();
-                Comprovante = cm;
+                Comprovante = caminhoRecibo;
             }
             catch
             {
