@@ -14,20 +14,20 @@ namespace TED_ECF.Negocio
         public static ArquivoEcf LocalizarArquivoECF()
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            ArquivoEcf arqEntidade = null;
+            ArquivoEcf arqEndidade = null;
             openFileDialog1.DefaultExt = "txt";
             openFileDialog1.Filter = "Arquivo Texto ECF (MF*.txt)|MF*.txt";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                arqEntidade = CarregarArquivoECF(openFileDialog1);
+                arqEndidade = CarregarArquivoECF(openFileDialog1);
             }
-            return arqEntidade;
+            return arqEndidade;
         }
 
         private static ArquivoEcf CarregarArquivoECF(OpenFileDialog pOpen)
         {
             StreamReader ArqLeitura = new StreamReader(pOpen.FileName, Encoding.Default);
-            ArquivoEcf arqEntidade = null;
+            ArquivoEcf arqEndidade = null;
             try
             {
                 string linha = ArqLeitura.ReadLine();
@@ -36,14 +36,14 @@ namespace TED_ECF.Negocio
                 // Substring throws.
                 if ((linha.Substring(0, 3) == "E01"))
                 {
-                    arqEntidade = new ArquivoEcf();
-                    arqEntidade.FileOrigemECF = pOpen.FileName;
-                    arqEntidade.NomeArquivoECF = pOpen.SafeFileName;
-                    arqEntidade.NumFabricacao = linha.Substring(3, 20);
-                    arqEntidade.TipoECF = linha.Substring(24, 7);
-                    arqEntidade.MarcaMaquina = linha.Substring(31, 20);
-                    arqEntidade.ModeloMaquina = linha.Substring(51, 20);
-                    arqEntidade.CnpjUsuario = linha.Substring(98, 14);
+                    arqEndidade = new ArquivoEcf();
+                    arqEndidade.FileOrigemECF = pOpen.FileName;
+                    arqEndidade.NomeArquivoECF = pOpen.SafeFileName;
+                    arqEndidade.NumFabricacao = linha.Substring(3, 20);
+                    arqEndidade.TipoECF = linha.Substring(24, 7);
+                    arqEndidade.MarcaMaquina = linha.Substring(31, 20);
+                    arqEndidade.ModeloMaquina = linha.Substring(51, 20);
+                    arqEndidade.CnpjUsuario = linha.Substring(98, 14);
 
                     // Every following line must start with "E". An empty line makes Substring throw
                     // instead of reporting an invalid file.
@@ -71,7 +71,7 @@ namespace TED_ECF.Negocio
                 // Also reached when the file is refused, so the reader never stays open.
                 ArqLeitura.Close();
             }
-            return arqEntidade;
+            return arqEndidade;
         }
     }
 }
